@@ -1,0 +1,12 @@
+namespace ZalneRex
+{
+    /// <summary>
+    /// Head is 0 and Tail is 1 by declaration order. Code that stores or compares the number
+    /// depends on this order.
+    /// </summary>
+    public enum PrintState
+    {
+        Head,
+        Tail
+    }
+}
