@@ -17,30 +17,4 @@ namespace ZalneRex
         Standard,
         Pro
     }
-
-    /// <summary>
-    /// Which side of the card is being printed.
-    /// </summary>
-    public enum PrintState
-    {
-        Head,
-        Tail
-    }
-
-    /// <summary>
-    /// Where the card sits on the printed page.
-    /// </summary>
-    public enum PagePosition
-    {
-        Top,
-        Center,
-        Under
-    }
-
-    public enum ImageSizeMode
-    {
-        Normal,
-        Stretch
-    }
-
 }

@@ -4,6 +4,7 @@ namespace ZalneRex
 {
     /// <summary>
     /// Element names for the question list XML; a change here stops older files from being read.
+    /// The properties have only getters, so callers cannot change the names in use.
     /// </summary>
     class TangoXML
     {
