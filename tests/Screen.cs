@@ -38,6 +38,14 @@ namespace ZalneRex.Tests
                 item = items.OfType<ToolStripMenuItem>().Single(i => i.Text == text);
                 items = item.DropDownItems;
             }
+            Answer(item.PerformClick, steps);
+        }
+
+        /// <summary>
+        /// Runs command, answering each modal dialog it opens with the next step.
+        /// </summary>
+        public static void Answer(Action command, params Action<Form>[] steps)
+        {
             int next = 0;
             Form answered = null;
             Timer timer = new Timer { Interval = 50 };
@@ -49,7 +57,7 @@ namespace ZalneRex.Tests
                 steps[next++](dialog);
             };
             timer.Start();
-            item.PerformClick();
+            command();
             timer.Stop();
             timer.Dispose();
             Assert.Equal(steps.Length, next);
@@ -70,6 +78,11 @@ namespace ZalneRex.Tests
         public static void Cancel(Form dialog)
         {
             ((Button)dialog.CancelButton).PerformClick();
+        }
+
+        public static void Close(Form dialog)
+        {
+            dialog.Close();
         }
 
         public static ListView List(Form form)

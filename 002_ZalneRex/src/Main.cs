@@ -1,5 +1,7 @@
 using System;
+using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace ZalneRex
 {
@@ -50,6 +52,89 @@ namespace ZalneRex
             {
                 RefreshList(index + offset);
             }
+        }
+
+        /// <summary>
+        /// Replaces the card list with the cards of the file at path, in the file's order. A file
+        /// that is not a card list is refused with a message, and the list stays as it was.
+        /// </summary>
+        internal void ReadXml(string path)
+        {
+            XmlDocument document = new XmlDocument();
+            try
+            {
+                document.Load(path);
+            }
+            catch (XmlException)
+            {
+                document = null;
+            }
+            if (document == null || document.DocumentElement.Name != TangoXML.Questions)
+            {
+                MessageBox.Show(path + " は単語カードのファイルではありません。", "開く", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            questions.Clear();
+            foreach (XmlElement item in document.DocumentElement.GetElementsByTagName(TangoXML.Item))
+            {
+                questions.Add(item[TangoXML.Question].InnerText, item[TangoXML.Answer].InnerText);
+            }
+            RefreshList(-1);
+        }
+
+        /// <summary>
+        /// Writes the card list to path as UTF-8 XML, with the names that TangoXML holds. Line
+        /// breaks are written as character references so that they come back unchanged.
+        /// </summary>
+        internal void WriteXml(string path)
+        {
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Encoding = Encoding.UTF8;
+            settings.Indent = true;
+            settings.NewLineHandling = NewLineHandling.Entitize;
+            using (XmlWriter writer = XmlWriter.Create(path, settings))
+            {
+                writer.WriteStartDocument();
+                writer.WriteStartElement(TangoXML.Questions);
+                writer.WriteAttributeString(TangoXML.Version, "1.0");
+                Item question, answer;
+                for (int i = 0; i < questions.Count(); i++)
+                {
+                    questions.GetByIndex(i, out question, out answer);
+                    writer.WriteStartElement(TangoXML.Item);
+                    writer.WriteElementString(TangoXML.Question, question.Text);
+                    writer.WriteElementString(TangoXML.Answer, answer.Text);
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+            }
+        }
+
+        private void newToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            questions.Clear();
+            RefreshList(-1);
+        }
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                ReadXml(openFileDialog1.FileName);
+            }
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                WriteXml(saveFileDialog1.FileName);
+            }
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         private void addToolStripMenuItem_Click(object sender, EventArgs e)
