@@ -42,6 +42,10 @@ namespace ZalneRex
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.upToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.downToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.topMostToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.printToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pageSettingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.listViewQuestions = new System.Windows.Forms.ListView();
             this.columnHeaderQuestion = new System.Windows.Forms.ColumnHeader();
             this.columnHeaderAnswer = new System.Windows.Forms.ColumnHeader();
@@ -54,7 +58,9 @@ namespace ZalneRex
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
-            this.editToolStripMenuItem});
+            this.editToolStripMenuItem,
+            this.viewToolStripMenuItem,
+            this.printToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(584, 24);
@@ -160,6 +166,37 @@ namespace ZalneRex
             this.downToolStripMenuItem.Text = "下へ";
             this.downToolStripMenuItem.Click += new System.EventHandler(this.downToolStripMenuItem_Click);
             // 
+            // viewToolStripMenuItem
+            // 
+            this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.topMostToolStripMenuItem});
+            this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
+            this.viewToolStripMenuItem.Size = new System.Drawing.Size(43, 20);
+            this.viewToolStripMenuItem.Text = "表示";
+            // 
+            // topMostToolStripMenuItem
+            // 
+            this.topMostToolStripMenuItem.CheckOnClick = true;
+            this.topMostToolStripMenuItem.Name = "topMostToolStripMenuItem";
+            this.topMostToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.topMostToolStripMenuItem.Text = "常に手前に表示";
+            this.topMostToolStripMenuItem.CheckedChanged += new System.EventHandler(this.topMostToolStripMenuItem_CheckedChanged);
+            // 
+            // printToolStripMenuItem
+            // 
+            this.printToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.pageSettingToolStripMenuItem});
+            this.printToolStripMenuItem.Name = "printToolStripMenuItem";
+            this.printToolStripMenuItem.Size = new System.Drawing.Size(43, 20);
+            this.printToolStripMenuItem.Text = "印刷";
+            // 
+            // pageSettingToolStripMenuItem
+            // 
+            this.pageSettingToolStripMenuItem.Name = "pageSettingToolStripMenuItem";
+            this.pageSettingToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.pageSettingToolStripMenuItem.Text = "用紙の設定...";
+            this.pageSettingToolStripMenuItem.Click += new System.EventHandler(this.pageSettingToolStripMenuItem_Click);
+            // 
             // listViewQuestions
             // 
             this.listViewQuestions.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
@@ -205,7 +242,9 @@ namespace ZalneRex
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Main";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "単語カード";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Main_FormClosed);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
@@ -229,6 +268,10 @@ namespace ZalneRex
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem upToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem downToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem topMostToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem printToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pageSettingToolStripMenuItem;
         private System.Windows.Forms.ListView listViewQuestions;
         private System.Windows.Forms.ColumnHeader columnHeaderQuestion;
         private System.Windows.Forms.ColumnHeader columnHeaderAnswer;

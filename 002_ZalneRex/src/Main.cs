@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -12,9 +15,63 @@ namespace ZalneRex
     {
         private Questions questions = new Questions();
 
+        /// <summary>
+        /// The settings, read at start and written back when the window closes.
+        /// </summary>
+        internal EnvData env_data;
+
         public Main()
         {
             InitializeComponent();
+            env_data = LoadEnvData();
+            this.Location = env_data.form_setting.location;
+            this.Size = env_data.form_setting.size;
+            topMostToolStripMenuItem.Checked = env_data.is_top_most;
+        }
+
+        /// <summary>
+        /// The one settings file, in the user's application data folder.
+        /// </summary>
+        internal static string EnvDataPath()
+        {
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ZalneRex", "EnvData.dat");
+        }
+
+        /// <summary>
+        /// The settings used when there is no settings file that can be read: the page dialog's
+        /// own values and a plain card layout in millimetres.
+        /// </summary>
+        private static EnvData DefaultEnvData()
+        {
+            CardInfo card = new CardInfo("標準", 91, 55, 5, 5, 5, 5, new Font(FontFamily.GenericSansSerif, 20), 8, true, PagePosition.Center, Color.Black, Color.White, Color.Black, Color.White, ImageSizeMode.Normal);
+            PageInfo page = new PageInfo(10, 10, 10, 10, 0, 0, 0, 0, false);
+            return new EnvData(card, page, new FormSetting(new Point(100, 100), new Size(600, 400)), false);
+        }
+
+        private static EnvData LoadEnvData()
+        {
+            try
+            {
+                using (FileStream stream = File.OpenRead(EnvDataPath()))
+                {
+                    return (EnvData)new BinaryFormatter().Deserialize(stream);
+                }
+            }
+            catch (Exception)
+            {
+                return DefaultEnvData();
+            }
+        }
+
+        private void Main_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+            env_data.form_setting = new FormSetting(bounds.Location, bounds.Size);
+            Directory.CreateDirectory(Path.GetDirectoryName(EnvDataPath()));
+            using (FileStream stream = File.Create(EnvDataPath()))
+            {
+                new BinaryFormatter().Serialize(stream, env_data);
+            }
         }
 
         /// <summary>
@@ -135,6 +192,16 @@ namespace ZalneRex
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        private void topMostToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            this.TopMost = env_data.is_top_most = topMostToolStripMenuItem.Checked;
+        }
+
+        private void pageSettingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            env_data.page_info = PageSetteingDialog.Show(env_data.page_info, env_data.is_top_most);
         }
 
         private void addToolStripMenuItem_Click(object sender, EventArgs e)
