@@ -46,11 +46,16 @@ namespace ZalneRex
             this.topMostToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.printToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pageSettingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.frontPrintToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.backPrintToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.listViewQuestions = new System.Windows.Forms.ListView();
             this.columnHeaderQuestion = new System.Windows.Forms.ColumnHeader();
             this.columnHeaderAnswer = new System.Windows.Forms.ColumnHeader();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.printDocument1 = new System.Drawing.Printing.PrintDocument();
+            this.printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -185,7 +190,10 @@ namespace ZalneRex
             // printToolStripMenuItem
             // 
             this.printToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.pageSettingToolStripMenuItem});
+            this.pageSettingToolStripMenuItem,
+            this.toolStripSeparator3,
+            this.frontPrintToolStripMenuItem,
+            this.backPrintToolStripMenuItem});
             this.printToolStripMenuItem.Name = "printToolStripMenuItem";
             this.printToolStripMenuItem.Size = new System.Drawing.Size(43, 20);
             this.printToolStripMenuItem.Text = "印刷";
@@ -196,6 +204,25 @@ namespace ZalneRex
             this.pageSettingToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
             this.pageSettingToolStripMenuItem.Text = "用紙の設定...";
             this.pageSettingToolStripMenuItem.Click += new System.EventHandler(this.pageSettingToolStripMenuItem_Click);
+            // 
+            // toolStripSeparator3
+            // 
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
+            this.toolStripSeparator3.Size = new System.Drawing.Size(169, 6);
+            // 
+            // frontPrintToolStripMenuItem
+            // 
+            this.frontPrintToolStripMenuItem.Name = "frontPrintToolStripMenuItem";
+            this.frontPrintToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.frontPrintToolStripMenuItem.Text = "表面を印刷...";
+            this.frontPrintToolStripMenuItem.Click += new System.EventHandler(this.frontPrintToolStripMenuItem_Click);
+            // 
+            // backPrintToolStripMenuItem
+            // 
+            this.backPrintToolStripMenuItem.Name = "backPrintToolStripMenuItem";
+            this.backPrintToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.backPrintToolStripMenuItem.Text = "裏面を印刷...";
+            this.backPrintToolStripMenuItem.Click += new System.EventHandler(this.backPrintToolStripMenuItem_Click);
             // 
             // listViewQuestions
             // 
@@ -232,6 +259,17 @@ namespace ZalneRex
             // 
             this.saveFileDialog1.DefaultExt = "xml";
             this.saveFileDialog1.Filter = "XMLファイル (*.xml)|*.xml|すべてのファイル (*.*)|*.*";
+            // 
+            // printDocument1
+            // 
+            this.printDocument1.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.printDocument1_BeginPrint);
+            this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+            // 
+            // printPreviewDialog1
+            // 
+            this.printPreviewDialog1.ClientSize = new System.Drawing.Size(400, 300);
+            this.printPreviewDialog1.Document = this.printDocument1;
+            this.printPreviewDialog1.Name = "printPreviewDialog1";
             // 
             // Main
             // 
@@ -272,10 +310,15 @@ namespace ZalneRex
         private System.Windows.Forms.ToolStripMenuItem topMostToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem printToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem pageSettingToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem frontPrintToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem backPrintToolStripMenuItem;
         private System.Windows.Forms.ListView listViewQuestions;
         private System.Windows.Forms.ColumnHeader columnHeaderQuestion;
         private System.Windows.Forms.ColumnHeader columnHeaderAnswer;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        internal System.Drawing.Printing.PrintDocument printDocument1;
+        private System.Windows.Forms.PrintPreviewDialog printPreviewDialog1;
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
@@ -19,6 +21,12 @@ namespace ZalneRex
         /// The settings, read at start and written back when the window closes.
         /// </summary>
         internal EnvData env_data;
+
+        /// <summary>
+        /// The side that printDocument1 draws, and the index of the next card it draws.
+        /// </summary>
+        internal PrintState print_state;
+        private int print_index;
 
         public Main()
         {
@@ -202,6 +210,132 @@ namespace ZalneRex
         private void pageSettingToolStripMenuItem_Click(object sender, EventArgs e)
         {
             env_data.page_info = PageSetteingDialog.Show(env_data.page_info, env_data.is_top_most);
+        }
+
+        /// <summary>
+        /// Shows the print preview of one side of the cards; its print button prints them.
+        /// </summary>
+        private void PrintCards(PrintState state)
+        {
+            if (questions.Count() == 0)
+            {
+                MessageBox.Show("印刷するカードがありません。", "印刷", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            print_state = state;
+            printPreviewDialog1.TopMost = env_data.is_top_most;
+            printPreviewDialog1.ShowDialog();
+        }
+
+        private void printDocument1_BeginPrint(object sender, PrintEventArgs e)
+        {
+            print_index = 0;
+        }
+
+        /// <summary>
+        /// Draws one sheet, in millimetres as world units: as many cards as fit inside the margins, in rows from
+        /// the next card on. The back mirrors each card's place left to right, so that the answer
+        /// lies behind its question when the sheet is turned over, then moves it by the
+        /// adjustments.
+        /// </summary>
+        private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            CardInfo card = env_data.card_info;
+            PageInfo page = env_data.page_info;
+            // The page's own unit is the hundredth of an inch, as PageBounds's is; a world transform
+            // makes it millimetres. The text goes in as paths (DrawCard), since Mono draws strings
+            // without the page unit.
+            e.Graphics.ScaleTransform(100 / 25.4f, 100 / 25.4f);
+            SizeF sheet = new SizeF(e.PageBounds.Width * 0.254f, e.PageBounds.Height * 0.254f);
+            float area_width = sheet.Width - page.margin_left - page.margin_right;
+            float area_height = sheet.Height - page.margin_top - page.margin_bottom;
+            int columns = Math.Max(1, (int)(area_width / card.width));
+            int rows = Math.Max(1, (int)(area_height / card.height));
+            // Top, Center and Under are 0, 1 and 2: none, half or all of the room that the rows
+            // leave goes above them.
+            float top = page.margin_top + (area_height - rows * card.height) * (int)card.page_position / 2;
+            for (int place = 0; place < columns * rows && print_index < questions.Count(); place++, print_index++)
+            {
+                RectangleF rect = new RectangleF(page.margin_left + place % columns * card.width, top + place / columns * card.height, card.width, card.height);
+                if (print_state == PrintState.Head)
+                {
+                    DrawCard(e.Graphics, rect, questions.GetQuestionByIndex(print_index).Text, card.omote_font_color, card.omote_bg_color, true);
+                }
+                else
+                {
+                    rect.X = sheet.Width - rect.Right + page.adjust_left - page.adjust_right;
+                    rect.Y += page.adjust_top - page.adjust_bottom;
+                    DrawCard(e.Graphics, rect, questions.GetAnswerByIndex(print_index).Text, card.ura_font_color, card.ura_bg_color, page.draw_frame);
+                }
+            }
+            e.HasMorePages = print_index < questions.Count();
+        }
+
+        /// <summary>
+        /// Draws the card at print_index in rect: its background, frame, text and number.
+        /// </summary>
+        private void DrawCard(Graphics g, RectangleF rect, string text, Color font_color, Color bg_color, bool frame)
+        {
+            CardInfo card = env_data.card_info;
+            RectangleF text_rect = new RectangleF(rect.X + card.margin_left, rect.Y + card.margin_top, rect.Width - card.margin_left - card.margin_right, rect.Height - card.margin_top - card.margin_bottom);
+            float points = FitFontSize(g, text, card.font, card.min_font_size, text_rect.Size);
+            using (Brush background = new SolidBrush(bg_color))
+            using (Brush brush = new SolidBrush(font_color))
+            using (Pen pen = new Pen(font_color, 0.2f))
+            using (GraphicsPath path = new GraphicsPath())
+            using (StringFormat format = new StringFormat())
+            {
+                format.Alignment = StringAlignment.Center;
+                format.LineAlignment = StringAlignment.Center;
+                path.AddString(text, card.font.FontFamily, (int)card.font.Style, Millimetres(points), text_rect, format);
+                if (card.is_print_number)
+                {
+                    path.AddString((print_index + 1).ToString(), card.font.FontFamily, (int)card.font.Style, Millimetres(card.min_font_size), new PointF(rect.X + 1, rect.Y + 1), StringFormat.GenericDefault);
+                }
+                g.FillRectangle(background, rect);
+                if (frame)
+                {
+                    g.DrawRectangle(pen, rect.X, rect.Y, rect.Width, rect.Height);
+                }
+                g.FillPath(brush, path);
+            }
+        }
+
+        private static float Millimetres(float points)
+        {
+            return points * 25.4f / 72;
+        }
+
+        /// <summary>
+        /// The size in points of font, made a point smaller at a time while text does not fit in
+        /// size, but not below min_font_size.
+        /// </summary>
+        internal static float FitFontSize(Graphics g, string text, Font font, int min_font_size, SizeF size)
+        {
+            float points = font.SizeInPoints;
+            while (points - 1 >= min_font_size)
+            {
+                using (Font fit = new Font(font.FontFamily, Millimetres(points), font.Style, GraphicsUnit.World))
+                {
+                    SizeF needed = g.MeasureString(text, fit, new SizeF(size.Width, 10000));
+                    if (needed.Width <= size.Width && needed.Height <= size.Height)
+                    {
+                        break;
+                    }
+                }
+                points--;
+            }
+            return points;
+        }
+
+        private void frontPrintToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PrintCards(PrintState.Head);
+        }
+
+        private void backPrintToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PrintCards(PrintState.Tail);
         }
 
         private void addToolStripMenuItem_Click(object sender, EventArgs e)
