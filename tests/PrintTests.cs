@@ -1,7 +1,11 @@
+using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -82,6 +86,35 @@ namespace ZalneRex.Tests
                 Assert.False(Blank(back[1], 122, 22, 193, 58));
                 Assert.True(Blank(back[1], 5, 5, 108, 80));
             }
+        }
+
+        [Fact]
+        public void ThePreviewsPrintButtonPrintsThePages()
+        {
+            // stubs/printer.sh's queue writes each job as a PDF file here.
+            string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            Directory.CreateDirectory(folder);
+            string[] before = Directory.GetFiles(folder);
+            using (Main main = MainWithCards(11))
+            {
+                Screen.Click(main, new[] { "印刷", "裏面を印刷..." }, dialog =>
+                {
+                    ToolBar toolbar = dialog.Controls.OfType<ToolBar>().Single();
+                    ToolBarButton print = toolbar.Buttons.Cast<ToolBarButton>().Single(b => 0.Equals(b.Tag));
+                    typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(toolbar, new object[] { new ToolBarButtonClickEventArgs(print) });
+                    dialog.Close();
+                });
+            }
+            int pages = 0;
+            for (int i = 0; i < 100 && pages != 2; i++)
+            {
+                Thread.Sleep(200);
+                foreach (string pdf in Directory.GetFiles(folder).Except(before))
+                {
+                    pages = Regex.Matches(File.ReadAllText(pdf), @"/Type\s*/Page\b").Count;
+                }
+            }
+            Assert.Equal(2, pages);
         }
 
         [Fact]

@@ -267,7 +267,7 @@ namespace ZalneRex
             // 
             // printPreviewDialog1
             // 
-            this.printPreviewDialog1.ClientSize = new System.Drawing.Size(400, 300);
+            this.printPreviewDialog1.ClientSize = new System.Drawing.Size(600, 700);
             this.printPreviewDialog1.Document = this.printDocument1;
             this.printPreviewDialog1.Name = "printPreviewDialog1";
             // 

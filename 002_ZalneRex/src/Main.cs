@@ -35,6 +35,14 @@ namespace ZalneRex
             this.Location = env_data.form_setting.location;
             this.Size = env_data.form_setting.size;
             topMostToolStripMenuItem.Checked = env_data.is_top_most;
+            // Mono's preview has a ToolBar whose print button, tagged 0, does nothing of its own.
+            foreach (Control control in printPreviewDialog1.Controls)
+            {
+                if (control is ToolBar)
+                {
+                    ((ToolBar)control).ButtonClick += new ToolBarButtonClickEventHandler(this.previewToolBar_ButtonClick);
+                }
+            }
         }
 
         /// <summary>
@@ -224,7 +232,17 @@ namespace ZalneRex
             }
             print_state = state;
             printPreviewDialog1.TopMost = env_data.is_top_most;
+            printPreviewDialog1.PrintPreviewControl.InvalidatePreview();
             printPreviewDialog1.ShowDialog();
+        }
+
+        private void previewToolBar_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+        {
+            if (e.Button.Tag is int && (int)e.Button.Tag == 0)
+            {
+                printDocument1.PrintController = new StandardPrintController();
+                printDocument1.Print();
+            }
         }
 
         private void printDocument1_BeginPrint(object sender, PrintEventArgs e)
