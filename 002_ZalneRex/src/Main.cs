@@ -25,7 +25,7 @@ namespace ZalneRex
         /// <summary>
         /// The side that printDocument1 draws, and the index of the next card it draws.
         /// </summary>
-        internal PrintState print_state;
+        private PrintState print_state;
         private int print_index;
 
         public Main()
@@ -251,7 +251,7 @@ namespace ZalneRex
         }
 
         /// <summary>
-        /// Draws one sheet, in millimetres as world units: as many cards as fit inside the margins, in rows from
+        /// Draws one sheet, in millimetres: as many cards as fit inside the margins, in rows from
         /// the next card on. The back mirrors each card's place left to right, so that the answer
         /// lies behind its question when the sheet is turned over, then moves it by the
         /// adjustments.
