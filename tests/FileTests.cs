@@ -5,7 +5,6 @@ namespace ZalneRex.Tests
 {
     public class FileTests
     {
-        static readonly string[] Add = { "編集", "追加" };
 
         [Fact]
         public void ASavedListOpensInANewWindowWithTheSameCards()
@@ -14,9 +13,9 @@ namespace ZalneRex.Tests
             string[] rows;
             using (Main main = Screen.NewMain())
             {
-                Screen.Click(main, Add, Screen.Type("りんご"), Screen.Type("apple"));
-                Screen.Click(main, Add, Screen.Type("一行目\r\n二行目"), Screen.Type("<&>"));
-                Screen.Click(main, Add, Screen.Type("みかん"), Screen.Type(""));
+                Screen.Click(main, Screen.Add, Screen.Type("りんご"), Screen.Type("apple"));
+                Screen.Click(main, Screen.Add, Screen.Type("一行目\r\n二行目"), Screen.Type("<&>"));
+                Screen.Click(main, Screen.Add, Screen.Type("みかん"), Screen.Type(""));
                 rows = Screen.Rows(main);
                 main.WriteXml(path);
             }
@@ -38,7 +37,7 @@ namespace ZalneRex.Tests
             File.WriteAllText(otherRoot, "<cards><item><question>q</question><answer>a</answer></item></cards>");
             using (Main main = Screen.NewMain())
             {
-                Screen.Click(main, Add, Screen.Type("犬"), Screen.Type("dog"));
+                Screen.Click(main, Screen.Add, Screen.Type("犬"), Screen.Type("dog"));
                 Screen.Answer(() => main.ReadXml(notXml), Screen.Close);
                 Screen.Answer(() => main.ReadXml(otherRoot), Screen.Close);
                 Assert.Equal(new[] { "犬/dog" }, Screen.Rows(main));

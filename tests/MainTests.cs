@@ -4,7 +4,6 @@ namespace ZalneRex.Tests
 {
     public class MainTests
     {
-        static readonly string[] Add = { "編集", "追加" };
         static readonly string[] Up = { "編集", "上へ" };
         static readonly string[] Delete = { "編集", "削除" };
 
@@ -13,9 +12,9 @@ namespace ZalneRex.Tests
         {
             using (Main main = Screen.NewMain())
             {
-                Screen.Click(main, Add, Screen.Type("犬"), Screen.Type("dog"));
-                Screen.Click(main, Add, Screen.Type("猫"), Screen.Type("cat"));
-                Screen.Click(main, Add, Screen.Cancel);
+                Screen.Click(main, Screen.Add, Screen.Type("犬"), Screen.Type("dog"));
+                Screen.Click(main, Screen.Add, Screen.Type("猫"), Screen.Type("cat"));
+                Screen.Click(main, Screen.Add, Screen.Cancel);
                 Assert.Equal(new[] { "犬/dog", "猫/cat" }, Screen.Rows(main));
 
                 Screen.Click(main, Up);

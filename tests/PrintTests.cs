@@ -22,7 +22,7 @@ namespace ZalneRex.Tests
             Main main = Screen.NewMain();
             for (int i = 1; i <= count; i++)
             {
-                Screen.Click(main, new[] { "編集", "追加" }, Screen.Type("Q" + i), Screen.Type("A" + i));
+                Screen.Click(main, Screen.Add, Screen.Type("Q" + i), Screen.Type("A" + i));
             }
             main.printDocument1.DefaultPageSettings.PaperSize = new PaperSize("A4", 827, 1169);
             return main;

@@ -13,6 +13,8 @@ namespace ZalneRex.Tests
     /// </summary>
     static class Screen
     {
+        public static readonly string[] Add = { "編集", "追加" };
+
         static Screen()
         {
             // Settings go to a folder of the test run's own, not to the user's.
