@@ -42,5 +42,18 @@ namespace ZalneRex.Tests
             Assert.Equal("q2/a2", Card(questions, 0));
             Assert.Equal("q1/a1", Card(questions, 1));
         }
+
+        [Fact]
+        public void CloneCopiesEveryPairWhereverTheCursorStands()
+        {
+            Questions questions = ThreeCards();
+            Item q, a;
+            questions.Get(out q, out a);
+
+            Questions clone = questions.Clone();
+            Assert.Equal(3, clone.Count());
+            Assert.Equal("q0/a0", Card(clone, 0));
+            Assert.Equal(1, questions.Point);
+        }
     }
 }

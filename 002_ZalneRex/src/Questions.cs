@@ -168,16 +168,16 @@ namespace ZalneRex
         }
 
         /// <summary>
-        /// Iteration uses Get, so it starts at the current pair cursor and skips earlier pairs.
-        /// When it ends, Get has reset that cursor to 0.
+        /// Copies every pair by index, so the pair cursor neither limits the copy nor moves.
         /// </summary>
         public Questions Clone()
         {
             Questions clone = new Questions();
 
             Item q, a;
-            while (Get(out q, out a))
+            for (int i = 0; i < Count(); i++)
             {
+                GetByIndex(i, out q, out a);
                 Item cq = q.Clone();
                 Item ca = a.Clone();
                 clone.Add(cq, ca);
