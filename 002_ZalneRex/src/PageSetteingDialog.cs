@@ -388,26 +388,28 @@ namespace ZalneRex
         /// </summary>
         public static PageInfo Show(PageInfo info, bool is_top_most)
         {
-            PageSetteingDialog dialog = new PageSetteingDialog(info, is_top_most);
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (PageSetteingDialog dialog = new PageSetteingDialog(info, is_top_most))
             {
-                PageInfo pinfo = new PageInfo();
-                // The decimal-to-int cast truncates. DecimalPlaces keeps its default of 0, so the
-                // spin boxes only hold whole numbers, for example 10 gives 10.
-                pinfo.margin_top = (int)dialog.upDownYohakuUe.Value;
-                pinfo.margin_bottom = (int)dialog.upDownYohakuSita.Value;
-                pinfo.margin_left = (int)dialog.upDownYohakuHidari.Value;
-                pinfo.margin_right = (int)dialog.upDownYohakuMigi.Value;
-                pinfo.adjust_top = (int)dialog.upDownAdTop.Value;
-                pinfo.adjust_bottom = (int)dialog.upDownAdBottom.Value;
-                pinfo.adjust_left = (int)dialog.upDownAdLeft.Value;
-                pinfo.adjust_right = (int)dialog.upDownAdRight.Value;
-                pinfo.draw_frame = dialog.checkBoxUraFrame.Checked;
-                return pinfo;
-            }
-            else 
-            {
-                return info;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    PageInfo pinfo = new PageInfo();
+                    // The decimal-to-int cast truncates. DecimalPlaces keeps its default of 0, so
+                    // the spin boxes only hold whole numbers, for example 10 gives 10.
+                    pinfo.margin_top = (int)dialog.upDownYohakuUe.Value;
+                    pinfo.margin_bottom = (int)dialog.upDownYohakuSita.Value;
+                    pinfo.margin_left = (int)dialog.upDownYohakuHidari.Value;
+                    pinfo.margin_right = (int)dialog.upDownYohakuMigi.Value;
+                    pinfo.adjust_top = (int)dialog.upDownAdTop.Value;
+                    pinfo.adjust_bottom = (int)dialog.upDownAdBottom.Value;
+                    pinfo.adjust_left = (int)dialog.upDownAdLeft.Value;
+                    pinfo.adjust_right = (int)dialog.upDownAdRight.Value;
+                    pinfo.draw_frame = dialog.checkBoxUraFrame.Checked;
+                    return pinfo;
+                }
+                else 
+                {
+                    return info;
+                }
             }
         }
 

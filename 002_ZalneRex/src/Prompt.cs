@@ -140,12 +140,14 @@ namespace ZalneRex
         /// <returns>entered text</returns>
         public static string Show(string Title, string Description, string value)
         {
-            Prompt form = new Prompt(Title, Description, value);
-            // Enter acts as OK and Esc as cancel through AcceptButton and CancelButton. Any result
-            // other than OK returns the value passed in, so callers cannot tell a cancel from an
-            // unchanged entry.
-            if (form.ShowDialog() == DialogResult.OK) return form.input.Text;
-            else return value;
+            using (Prompt form = new Prompt(Title, Description, value))
+            {
+                // Enter acts as OK and Esc as cancel through AcceptButton and CancelButton. Any
+                // result other than OK returns the value passed in, so callers cannot tell a
+                // cancel from an unchanged entry.
+                if (form.ShowDialog() == DialogResult.OK) return form.input.Text;
+                else return value;
+            }
         }
 
         #endregion
