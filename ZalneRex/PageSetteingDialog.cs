@@ -392,19 +392,20 @@ namespace ZalneRex
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    PageInfo pinfo = new PageInfo();
                     // The decimal-to-int cast truncates. DecimalPlaces keeps its default of 0, so
                     // the spin boxes only hold whole numbers, for example 10 gives 10.
-                    pinfo.margin_top = (int)dialog.upDownYohakuUe.Value;
-                    pinfo.margin_bottom = (int)dialog.upDownYohakuSita.Value;
-                    pinfo.margin_left = (int)dialog.upDownYohakuHidari.Value;
-                    pinfo.margin_right = (int)dialog.upDownYohakuMigi.Value;
-                    pinfo.adjust_top = (int)dialog.upDownAdTop.Value;
-                    pinfo.adjust_bottom = (int)dialog.upDownAdBottom.Value;
-                    pinfo.adjust_left = (int)dialog.upDownAdLeft.Value;
-                    pinfo.adjust_right = (int)dialog.upDownAdRight.Value;
-                    pinfo.draw_frame = dialog.checkBoxUraFrame.Checked;
-                    return pinfo;
+                    return new PageInfo()
+                    {
+                        margin_top = (int)dialog.upDownYohakuUe.Value,
+                        margin_bottom = (int)dialog.upDownYohakuSita.Value,
+                        margin_left = (int)dialog.upDownYohakuHidari.Value,
+                        margin_right = (int)dialog.upDownYohakuMigi.Value,
+                        adjust_top = (int)dialog.upDownAdTop.Value,
+                        adjust_bottom = (int)dialog.upDownAdBottom.Value,
+                        adjust_left = (int)dialog.upDownAdLeft.Value,
+                        adjust_right = (int)dialog.upDownAdRight.Value,
+                        draw_frame = dialog.checkBoxUraFrame.Checked,
+                    };
                 }
                 else 
                 {

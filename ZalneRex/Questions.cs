@@ -178,9 +178,7 @@ namespace ZalneRex
             for (int i = 0; i < Count(); i++)
             {
                 GetByIndex(i, out q, out a);
-                Item cq = q.Clone();
-                Item ca = a.Clone();
-                clone.Add(cq, ca);
+                clone.Add(q.Clone(), a.Clone());
             }
             return clone;
         }
